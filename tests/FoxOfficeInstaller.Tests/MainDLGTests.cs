@@ -95,6 +95,24 @@ namespace Fox_OfficeInstaller.Tests
 			return Install();
 		}
 
+		/// <summary>
+		/// Installs the start selection on this computer with TEMP pointed at the given folder.
+		/// </summary>
+		string InstallHere(string temp)
+		{
+			string saved = Environment.GetEnvironmentVariable("TEMP");
+			Environment.SetEnvironmentVariable("TEMP", temp);
+			try
+			{
+				Start();
+				return Install();
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("TEMP", saved);
+			}
+		}
+
 		static string WaitForFile(string path)
 		{
 			for (int i = 0; i < 300 && !(File.Exists(path) && new FileInfo(path).Length > 0); i++)
@@ -273,17 +291,7 @@ namespace Fox_OfficeInstaller.Tests
 		[Fact]
 		public void InstallHereStartsSetupFromTemp()
 		{
-			string temp = Environment.GetEnvironmentVariable("TEMP");
-			Environment.SetEnvironmentVariable("TEMP", dir);
-			try
-			{
-				Start();
-				Assert.Null(Install());
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("TEMP", temp);
-			}
+			Assert.Null(InstallHere(dir));
 
 			string log = WaitForFile(Path.Combine(dir, "OfficeSetup2019Config.log"));
 			Assert.Equal("<Configuration><Add OfficeClientEdition=\"32\"><Product ID=\"ProPlus2019Volume\"><Language ID=\"en-us\"/></Product></Add></Configuration>",
@@ -297,17 +305,7 @@ namespace Fox_OfficeInstaller.Tests
 		[Fact]
 		public void InstallHereWithoutTempFolderWarnsThatSetupCannotBeWritten()
 		{
-			string temp = Environment.GetEnvironmentVariable("TEMP");
-			Environment.SetEnvironmentVariable("TEMP", Path.Combine(dir, "missing"));
-			try
-			{
-				Start();
-				Assert.Equal("Cannot write Office Setup file.", Install());
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("TEMP", temp);
-			}
+			Assert.Equal("Cannot write Office Setup file.", InstallHere(Path.Combine(dir, "missing")));
 			Assert.Empty(Directory.GetFileSystemEntries(dir));
 		}
 	}
