@@ -48,7 +48,7 @@ namespace Fox_OfficeInstaller
 			new String[]{ "Professional2019Retail", "Professional 2019 Retail" },
 			new String[]{ "ProjectPro2019Retail", "Project Pro 2019 Retail" },
 			new String[]{ "ProjectStdRetail", "Project Standard 365 Retail" },
-			new String[]{ "ProjectStd2019Retail", "Project Standard 365 Retail" },
+			new String[]{ "ProjectStd2019Retail", "Project Standard 2019 Retail" },
 			new String[]{ "PublisherRetail", "Publisher 365 Retail" },
 			new String[]{ "Publisher2019Retail", "Publisher 2019 Retail" },
 			new String[]{ "Publisher2019Volume", "Publisher 2019 Volume" },
@@ -139,7 +139,7 @@ namespace Fox_OfficeInstaller
 			new String[]{ "Slovenian", "sl-si" },
 			new String[]{ "Spanish", "es-es" },
 			new String[]{ "Swedish", "sv-se" },
-			new String[]{ "Thai", "th-rh" },
+			new String[]{ "Thai", "th-th" },
 			new String[]{ "Turkish", "tr-tr" },
 			new String[]{ "Ukrainian", "uk-ua" },
 			new String[]{ "Vietnamese", "vi-vn" },
@@ -251,14 +251,16 @@ namespace Fox_OfficeInstaller
 
 		private void cmdBrowse_Click(object sender, EventArgs e)
 		{
-			FolderBrowserDialog fbd = new FolderBrowserDialog();
-			fbd.Description = "Select the directory where the Office installation files should be placed.";
-			fbd.ShowNewFolderButton = true;
-			if (fbd.ShowDialog(this) != DialogResult.OK)
+			using (FolderBrowserDialog fbd = new FolderBrowserDialog())
 			{
-				return;
+				fbd.Description = "Select the directory where the Office installation files should be placed.";
+				fbd.ShowNewFolderButton = true;
+				if (fbd.ShowDialog(this) != DialogResult.OK)
+				{
+					return;
+				}
+				txtPath.Text = fbd.SelectedPath;
 			}
-			txtPath.Text = fbd.SelectedPath;
 		}
 
 		/// <summary>

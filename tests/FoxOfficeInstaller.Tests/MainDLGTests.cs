@@ -159,6 +159,7 @@ namespace Fox_OfficeInstaller.Tests
 			version.SelectedIndex = 1;
 			Assert.Equal(40, edition.Items.Count);
 			Assert.Equal("Office Pro Plus 2019 Volume", edition.Items[0]);
+			Assert.Equal(edition.Items.Count, edition.Items.Cast<object>().Distinct().Count());
 		}
 
 		[Fact]
@@ -250,6 +251,10 @@ namespace Fox_OfficeInstaller.Tests
 				File.ReadAllText(Path.Combine(dir, "OfficeSetup2016Config.xml")));
 			Assert.Equal("OfficeSetup2016.exe /configure OfficeSetup2016Config.xml", File.ReadAllText(Path.Combine(dir, "install office.cmd")));
 			Assert.Equal("OfficeSetup2016.exe /download OfficeSetup2016Config.xml", File.ReadAllText(Path.Combine(dir, "download office.cmd")));
+
+			Get<ComboBox>("lstLanguage").SelectedItem = "Thai";
+			Install();
+			Assert.Contains("<Language ID=\"th-th\"/>", File.ReadAllText(Path.Combine(dir, "OfficeSetup2016Config.xml")));
 		}
 
 		[Fact]
