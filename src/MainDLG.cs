@@ -8,7 +8,7 @@ using System.Diagnostics;
 
 namespace Fox_OfficeInstaller
 {
-	public partial class MainDLG : FForm
+	public partial class MainDLG : Form
 	{
 		#region Data
 		/// <summary>

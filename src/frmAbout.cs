@@ -1,8 +1,9 @@
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace Fox_OfficeInstaller
 {
-	public partial class frmAbout : FForm
+	public partial class frmAbout : Form
 	{
 		public frmAbout()
 		{
