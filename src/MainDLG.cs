@@ -198,8 +198,7 @@ namespace Fox_OfficeInstaller
 			lstExclude.Items.Clear();
 			lstInstallationMethod.Items.Clear();
 
-			int i = lstOfficeVersion.SelectedIndex;
-			switch (i)
+			switch (lstOfficeVersion.SelectedIndex)
 			{
 				case 0:
 					Editions = Office2016Editions;
@@ -294,8 +293,7 @@ namespace Fox_OfficeInstaller
 			string SetupFilename = "";
 			string ConfigFilename = "";
 
-			int i = lstOfficeVersion.SelectedIndex;
-			switch (i)
+			switch (lstOfficeVersion.SelectedIndex)
 			{
 				case 0:
 					Editions = Office2016Editions;
@@ -387,8 +385,7 @@ namespace Fox_OfficeInstaller
 			}
 
 			string ConfXML = "";
-			i = lstOfficeVersion.SelectedIndex;
-			switch (i)
+			switch (lstOfficeVersion.SelectedIndex)
 			{
 				case 0:
 					// Only the 2016 configuration sets a Branch attribute. For 64 bit,
